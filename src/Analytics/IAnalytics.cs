@@ -1,0 +1,9 @@
+namespace Analytics
+{
+    /// <summary>
+    /// Implemented by the application and handed in.
+    /// </summary>
+    public interface IAnalytics
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Monetization.Models
+{
+    public class PackFeature
+    {
+        public string FeatureText { get; set; }
+
+        public bool IsHighlighted { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Monetization.Payments
+{
+    /// <summary>
+    /// Implemented by the application and handed in.
+    /// </summary>
+    public interface IOfferCurrencyProvider
+    {
+        Currency GetCurrency();
+    }
+}

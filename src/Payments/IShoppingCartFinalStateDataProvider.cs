@@ -1,0 +1,7 @@
+namespace Monetization.Payments
+{
+    public interface IShoppingCartFinalStateDataProvider
+    {
+        object Provide(IPaymentInfo paymentInfo);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Monetization.Payments
+{
+    public enum OfferType
+    {
+        OneTime,
+        OneWeekTrial,
+        OneMonthSubscription,
+        SixMonthSubscription,
+        OneYearSubscription
+    }
+}

@@ -1,0 +1,10 @@
+namespace Monetization.Payments
+{
+    public enum OfferwallTunnel
+    {
+        None,
+        Dvd,
+        Mp3,
+        ConvertUrl
+    }
+}

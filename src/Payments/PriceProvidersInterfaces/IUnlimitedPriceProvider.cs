@@ -1,0 +1,10 @@
+namespace Monetization.Payments.PriceProvidersInterfaces
+{
+    /// <summary>
+    /// Implemented by the application and handed in.
+    /// </summary>
+    public interface IUnlimitedPriceProvider
+    {
+        decimal GetUnlimitedPrice();
+    }
+}

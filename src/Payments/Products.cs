@@ -1,0 +1,34 @@
+namespace Monetization.Payments
+{
+    public enum Products
+    {
+        Unknown,
+        DravotoFreeEditionMegaPackUnlimited,
+        FMAudioConverterWinInfinitePack1Year,
+        FMAudioConverterWinInfinitePackUnlimited,
+        FMAudioConverterWinLongPeriodSubscriptionWithTrialPeriod,
+        FMAudioConverterWinShortPeriodSubscriptionWithTrialPeriod,
+        FMAudioConverterWinUnlimitedPeriodSubscription,
+        FMVideoConverterPremium1Year,
+        FMVideoConverterPremiumUnlimited,
+        FMVideoDownloaderMegaPackUnlimited,
+        FMVideoDownloaderPremiumPack,
+        FMVideoDownloaderPremiumPack1Year,
+        FMVideoDownloaderPremiumPackOneMonthSubscription,
+        FMVideoDownloaderPremiumPackUnlimited,
+        FMVideoDownloaderRemoveBrandingOneMonth,
+        FMVideoDownloaderSubscriptionToBurn,
+        FVD_Premium_Pack_Subscription_1_month,
+        FVD_Premium_Pack_Subscription_6_months,
+        FvdPremiumPack1Year,
+        FvdPremiumPackUnlimited,
+        Video_Downloader_MegaPackTrial_OneMonth,
+        Video_Downloader_MegaPackTrial_OneMonthIn2Months,
+        Video_Downloader_MegaPackTrial_OneWeek,
+        Video_Downloader_MegaPackTrial_OneWeekIn2Months,
+        Video_Downloader_MegaPack_OneYear,
+        Video_Downloader_PremiumPackTrial_1Year,
+        Video_Downloader_PremiumPackTrial_OneMonth,
+        Video_Downloader_PremiumPackTrial_OneWeek
+    }
+}

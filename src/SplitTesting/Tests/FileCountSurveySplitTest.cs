@@ -1,0 +1,11 @@
+namespace SplitTesting.Tests
+{
+    public class FileCountSurveySplitTest : SplitTest<FileCountSurveySplitTest.Groups>
+    {
+        public enum Groups
+        {
+            Disabled,
+            Enabled
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SplitTesting.Tests
+{
+    public class GtrNoAudioSplitTest : SplitTest<GtrNoAudioSplitTest.Groups>
+    {
+        public enum Groups
+        {
+            Disabled,
+            Enabled
+        }
+    }
+}

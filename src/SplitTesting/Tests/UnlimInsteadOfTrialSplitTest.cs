@@ -1,0 +1,11 @@
+namespace SplitTesting.Tests
+{
+    public class UnlimInsteadOfTrialSplitTest : SplitTest<UnlimInsteadOfTrialSplitTest.Groups>
+    {
+        public enum Groups
+        {
+            Disabled,
+            Enabled
+        }
+    }
+}
