@@ -55,9 +55,10 @@ namespace Monetization.Tests
         [Fact]
         public void NewDesignFormFillsTheSavingWith80()
         {
-            Assert.Equal(string.Format(Texts.FsAdvancedSubscriptionChoosePlanTextFirstRow, 80),
-                new MegaPackEverywhereNewDesignFormsTextProvider().PurchaseBodyDescriptionText);
-            Assert.Contains("80", new MegaPackEverywhereNewDesignFormsTextProvider().PurchaseBodyDescriptionText);
+            var description = new MegaPackEverywhereNewDesignFormsTextProvider().PurchaseBodyDescriptionText;
+
+            Assert.Equal(string.Format(Texts.FsAdvancedSubscriptionChoosePlanTextFirstRow, 80), description);
+            Assert.Contains("80", description);
         }
 
         [Fact]
