@@ -67,9 +67,9 @@ namespace Monetization.Payments
                 case Products.FMAudioConverterWinLongPeriodSubscriptionWithTrialPeriod:
                     return new PaddleAdvancedSubscription{ FirstPeriodPrice = _pricesProvider.GetInitialLongPeriodPrice(), NextPeriodPrice = _pricesProvider.GetLongPeriodPrice() };
                 case Products.FMAudioConverterWinUnlimitedPeriodSubscription:
-                    // The unlimited product charges the initial short-period price once, with a
+                    // The unlimited product charges the unlimited-period price once, with a
                     // next-period price of 0.
-                    return new PaddleAdvancedSubscription{ FirstPeriodPrice = _pricesProvider.GetInitialShortPeriodPrice(), NextPeriodPrice = 0 };
+                    return new PaddleAdvancedSubscription{ FirstPeriodPrice = _pricesProvider.GetUnlimitedPeriodPrice(), NextPeriodPrice = 0 };
             }
 
             return null;

@@ -96,7 +96,7 @@ namespace Monetization.Tests
 
         [Theory]
         [InlineData(Products.FMAudioConverterWinLongPeriodSubscriptionWithTrialPeriod, "&first_period_price=19.95&next_period_price=49.95&")]
-        [InlineData(Products.FMAudioConverterWinUnlimitedPeriodSubscription, "&first_period_price=1.00&next_period_price=0.00&")]
+        [InlineData(Products.FMAudioConverterWinUnlimitedPeriodSubscription, "&first_period_price=99.95&next_period_price=0.00&")]
         [InlineData(Products.FMAudioConverterWinInfinitePackUnlimited, "&country=US&session=")]
         public void PaddleLinkIsLiveInProductionWithPricesForSubscriptionsOnly(Products product, string prices)
         {
