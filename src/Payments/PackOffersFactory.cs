@@ -20,33 +20,33 @@ namespace Monetization.Payments
             // The provider must also implement ICrossedOutSubscriptionPricesProvider, or this cast
             // throws InvalidCastException. Because this is an iterator, the throw happens on the
             // first MoveNext, not at the call.
-            var usdSubscriptionPricesProvider = (ICrossedOutSubscriptionPricesProvider)subscriptionPricesProvider;
+            var crossedOutPricesProvider = (ICrossedOutSubscriptionPricesProvider)subscriptionPricesProvider;
             
             var packUnlimitedProduct = GetMegaPackUnlimited();
             var packTrialProduct = GetMegaPackTrial();
             var packOneMonthProduct = GetMegaPackOneMonth();
 
             var packUnlimitedOffer = new Offer(subscriptionPricesProvider.GetUnlimitedPeriodPrice(), packUnlimitedProduct, PackType.MegaPackEverywhere, OfferType.OneTime, _currency, null,
-                usdSubscriptionPricesProvider.GetCrossedOutUnlimitedPeriodPrice());
+                crossedOutPricesProvider.GetCrossedOutUnlimitedPeriodPrice());
             // The trial charges the initial short-period price and renews at the regular
             // short-period price.
             var packTrialOffer = new SubscriptionOffer(subscriptionPricesProvider.GetInitialShortPeriodPrice(), packTrialProduct, PackType.MegaPackEverywhere, OfferType.OneWeekTrial, _currency, null,
-                usdSubscriptionPricesProvider.GetCrossedOutShortPeriodPrice(), subscriptionPricesProvider.GetShortPeriodPrice());
+                crossedOutPricesProvider.GetCrossedOutShortPeriodPrice(), subscriptionPricesProvider.GetShortPeriodPrice());
             // The one-month offer starts at the initial long-period price and is given a renewal
             // price of 0.
             var packSubscriptionOfferMonthSubscription = new SubscriptionOffer(subscriptionPricesProvider.GetInitialLongPeriodPrice(), packOneMonthProduct, PackType.MegaPackEverywhere, OfferType.OneMonthSubscription, _currency, null,
-                usdSubscriptionPricesProvider.GetCrossedOutLongPeriodPrice(), 0);
+                crossedOutPricesProvider.GetCrossedOutLongPeriodPrice(), 0);
 
             // Under this toggle and split test, the one-year experimental offer takes the trial's
             // first place. It is typed OneWeekTrial, and ShoppingCartAdditionalDataProvider
             // handles it by product before its type switch.
             if (Configuration.IsEnabled<GTR_BuildConfigToggle>() && SplitTests.Get<UnlimInsteadOfTrialSplitTest>().AddedAndRolledWith(UnlimInsteadOfTrialSplitTest.Groups.Enabled))
             {
-                var packUnlimitedOfferToShowSecond = new Offer(subscriptionPricesProvider.GetOneYearExperimentalPrice(), Products.Video_Downloader_MegaPack_OneYear,
+                var packOneYearOffer = new Offer(subscriptionPricesProvider.GetOneYearExperimentalPrice(), Products.Video_Downloader_MegaPack_OneYear,
                     PackType.MegaPackEverywhere, OfferType.OneWeekTrial, _currency, null,
-                    usdSubscriptionPricesProvider.GetOneYearCrossedOutExperimentalPrice());
+                    crossedOutPricesProvider.GetOneYearCrossedOutExperimentalPrice());
                 
-                yield return packUnlimitedOfferToShowSecond;
+                yield return packOneYearOffer;
                 yield return packSubscriptionOfferMonthSubscription;
                 yield return packUnlimitedOffer;
             }
@@ -115,9 +115,7 @@ namespace Monetization.Payments
         {
             // The exit offer gets a crossed-out price of 0 and takes its discount from the given
             // provider.
-            var packUnlimitedOffer = new Offer(exitOfferPriceProvider.GetUnlimitedPrice(), GetMegaPackExitOffer(), PackType.MegaPackEverywhere, OfferType.OneTime, _currency, null, 0, null, exitOfferDiscountAmountProvider.GetDiscountAmount());
-
-            return packUnlimitedOffer;
+            return new Offer(exitOfferPriceProvider.GetUnlimitedPrice(), GetMegaPackExitOffer(), PackType.MegaPackEverywhere, OfferType.OneTime, _currency, null, 0, null, exitOfferDiscountAmountProvider.GetDiscountAmount());
         }
     }
 }
