@@ -22,13 +22,11 @@ namespace Monetization.Payments
 
         public string GenerateLinkFor(IPaymentInfo paymentInfo)
         {
-            var productId = paymentInfo.Offer.Product;
-
             // The discount follows the same rule as ShoppingCartLinkGenerator: 19 for
             // FMVideoDownloaderSubscriptionToBurn, otherwise 0.
             var paymentMethod = new DirectContextualCommercePayment(_webPaymentAnalyticsSender,
                 paymentInfo.Offer.TotalPrice, _contextualCommerceUriProvider,
-                OfferNameToCanonicalProductIdMapping.GetCanonicalProductId(productId), _country,
+                OfferNameToCanonicalProductIdMapping.GetCanonicalProductId(paymentInfo.Offer.Product), _country,
                 GetDiscountAmountForProduct(paymentInfo.Offer.Product));
             // The session id is attached before the link is generated.
             paymentMethod.SetPaymentSessionGuid(paymentInfo.PaymentSessionId);

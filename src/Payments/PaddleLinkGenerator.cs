@@ -41,11 +41,10 @@ namespace Monetization.Payments
             var defaultUri = new Uri(_environmentProvider.GetEnvironment() == ApplicationEnvironment.Production ? _defaultProductionUriString : _defaultStagingUriString);
             var defaultUriProvider = new DefaultUriProvider(defaultUri);
 
-            var productId = paymentInfo.Offer.Product;
             var advancedSubscription = GetAdvancedSubscription(paymentInfo);
             var paymentMethod = new PaddlePayment(
                 _webPaymentAnalyticsSender, _environmentProvider,
-                OfferNameToCanonicalProductIdMapping.GetCanonicalProductId(productId), _country, defaultUriProvider,
+                OfferNameToCanonicalProductIdMapping.GetCanonicalProductId(paymentInfo.Offer.Product), _country, defaultUriProvider,
                 _analytics, _httpClient, advancedSubscription);
 
             // The session id is attached before GenerateLink runs, so the link is built for this

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using Common;
 using Monetization.Services.TextProviders.InApp;
@@ -89,12 +90,10 @@ namespace Monetization.Payments
                 case OfferType.OneTime:
                 case OfferType.OneMonthSubscription:
                 case OfferType.OneYearSubscription:
-                    var productFeatures = GetAllProductFeatures(allFeaturesProvider);
-
                     return new
                     {
                         InAppTitle = inAppTextProvider.Title,
-                        ProductFeatures = productFeatures,
+                        ProductFeatures = GetAllProductFeatures(allFeaturesProvider),
 
                         AllFeaturesSectionTitle = allFeaturesProvider.InAppCheckoutAllProductFeaturesTitle,
                         AllFeaturesDescription =  allFeaturesProvider.InAppCheckoutSpecialOffer
@@ -102,12 +101,10 @@ namespace Monetization.Payments
                 // Only the trial layout carries the cancel and renewal sections. The renewal text
                 // gets the actual price and date filled in.
                 case OfferType.OneWeekTrial:
-                    productFeatures = GetOneWeekProductFeatures(oneWeekProvider);
-
                     return new
                     {
                         InAppTitle = inAppTextProvider.Title,
-                        ProductFeatures = productFeatures,
+                        ProductFeatures = GetOneWeekProductFeatures(oneWeekProvider),
 
                         PartialProductFeaturesSectionTitle = oneWeekProvider.InAppCheckoutPartialProductFeaturesTitle,
                         PartialProductFeaturesDescription = oneWeekProvider.InAppCheckoutSpecialOffer,
@@ -124,7 +121,7 @@ namespace Monetization.Payments
         /// The Foundling toggle wins over the offerwall tunnel. Dvd, Mp3 and ConvertUrl tunnels get
         /// their own lists, and any other tunnel gets the default list.
         /// </summary>
-        private System.Collections.Generic.List<string> GetOneWeekProductFeatures(ShoppingCartOneWeekTrialTextProvider shoppingCartOneWeekTrialTextProvider)
+        private List<string> GetOneWeekProductFeatures(ShoppingCartOneWeekTrialTextProvider shoppingCartOneWeekTrialTextProvider)
         {
             if (Configuration.IsEnabled<FoundlingBuildConfigToggle>())
             {
@@ -143,7 +140,7 @@ namespace Monetization.Payments
         /// <summary>
         /// Same selection rules as GetOneWeekProductFeatures, applied to the all-features texts.
         /// </summary>
-        private System.Collections.Generic.List<string> GetAllProductFeatures(ShoppingCartAllFeaturesTextProvider shoppingCartAllFeaturesTextProvider)
+        private List<string> GetAllProductFeatures(ShoppingCartAllFeaturesTextProvider shoppingCartAllFeaturesTextProvider)
         {
             if (Configuration.IsEnabled<FoundlingBuildConfigToggle>())
             {

@@ -26,11 +26,9 @@ namespace Monetization.Payments
 
         public string GenerateLinkFor(IPaymentInfo paymentInfo)
         {
-            var productId = paymentInfo.Offer.Product;
-
             // The extra cart data is produced on each call, so it matches the offer being bought.
             var paymentMethod = new ShoppingCartPayment(_webPaymentAnalyticsSender, paymentInfo.Offer.TotalPrice,
-                _uriProvider, OfferNameToCanonicalProductIdMapping.GetCanonicalProductId(productId), _country,
+                _uriProvider, OfferNameToCanonicalProductIdMapping.GetCanonicalProductId(paymentInfo.Offer.Product), _country,
                 GetDiscountAmountForProduct(paymentInfo.Offer.Product),
                 _shoppingCartAdditionalDataProvider.Provide(paymentInfo));
             paymentMethod.SetPaymentSessionGuid(paymentInfo.PaymentSessionId);
